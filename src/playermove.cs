@@ -16,7 +16,7 @@ public class playermove : MonoBehaviour {
 
     private Vector3 moveDirection = Vector3.zero;
 
-    private bool grounded = (bool)true;
+    private bool grounded = true;
 
     private GameObject gun;
 
@@ -61,7 +61,7 @@ public class playermove : MonoBehaviour {
         // vertical speed each step.
         moveDirection.y -= gravity * Time.deltaTime;
         CharacterController cc = (CharacterController)this.GetComponent(typeof(CharacterController));
-        CollisionFlags flags = (CollisionFlags)cc.Move(moveDirection * Time.deltaTime);
+        CollisionFlags flags = cc.Move(moveDirection * Time.deltaTime);
         // Bit 4 is CollisionFlags.Below, so the player counts as grounded only when this step's
         // Move touched something underneath; the next step reads input only then.
         grounded = ((int)flags & 4) != 0;
