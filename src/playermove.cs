@@ -64,7 +64,7 @@ public class playermove : MonoBehaviour {
         CollisionFlags flags = cc.Move(moveDirection * Time.deltaTime);
         // Bit 4 is CollisionFlags.Below, so the player counts as grounded only when this step's
         // Move touched something underneath; the next step reads input only then.
-        grounded = ((int)flags & 4) != 0;
+        grounded = (flags & CollisionFlags.Below) != 0;
     }
 
     public virtual void Main() {
